@@ -129,6 +129,7 @@ public class Sounds : MonoBehaviour
 		{
 			if(PlayerPrefs.GetInt("Sound")==1 && !GameManager.isGameOver)
 			{
+				AudioSource.PlayClipAtPoint(Idle,Camera.main.transform.position);
 			}
 		}
 
