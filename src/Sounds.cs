@@ -205,7 +205,7 @@ public class Sounds : MonoBehaviour
 	}
 
 	//Arrays functions
-	public void Play_MatchCardSound(Texture UT)
+	public void Play_MatchCardSound(Texture card)
 	{
 		// For a small array, simple linear search should work fine.
 		if(PlayerPrefs.GetInt("Sound")==1)
@@ -215,7 +215,7 @@ public class Sounds : MonoBehaviour
 			for ( int i = 0; i <MatchCardSound.Length;i++)
 		 {
 			// Checks if the name of this sound is equal to the name of the sound in the sound array. If so then it plays that sound.
-			if(UT.name==MatchCard[i].name)
+			if(card.name==MatchCard[i].name)
 			 
 			{AudioSource.PlayClipAtPoint(MatchCardSound[i],Camera.main.transform.position);
 				// Only the first texture with a matching name plays; no match plays nothing.
